@@ -129,7 +129,10 @@ namespace JalroFen
                     // The body is decoded as UTF-8 whatever charset the response declares.
                     StreamReader sr = new StreamReader(instream, Encoding.UTF8);
                     Encoding encoding = sr.CurrentEncoding;
-                    return sr.ReadToEnd();
+                    String body = sr.ReadToEnd();
+                    // Closing frees the connection; without it the third post waits forever for one.
+                    response.Close();
+                    return body;
                 }
                 else
                 {
