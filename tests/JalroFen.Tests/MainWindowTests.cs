@@ -54,28 +54,18 @@ namespace JalroFen.Tests
         }
 
         [Fact]
-        public void StatusChangePostsOrderStateAndHistoryCardFollows()
+        public void StatusChangeAndRefundPostOrderStateAndHistoryCardFollows()
         {
             server.Answer = Orders(0);
             form.LoadOrderList();
             server.Answer = "{\"resultCode\":\"0000\",\"resultMsg\":\"ok\"}";
 
             form.UserChangeStatusButtonClick(101, 1);
-
-            Assert.Equal("/orderState?orderId=101&state=1&", server.Requests[1]);
-            Assert.Equal("주문접수", Card("flowLayoutPanel_History", 101).Controls["label_OrderStatus"].Text);
-        }
-
-        [Fact]
-        public void RefundPostsState4()
-        {
-            server.Answer = Orders(1);
-            form.LoadOrderList();
-            server.Answer = "{\"resultCode\":\"0000\",\"resultMsg\":\"ok\"}";
-
             form.UserCancelButtonClick(102);
 
-            Assert.Equal("/orderState?orderId=102&state=4&", server.Requests[1]);
+            Assert.Equal("/orderState?orderId=101&state=1&", server.Requests[1]);
+            Assert.Equal("/orderState?orderId=102&state=4&", server.Requests[2]);
+            Assert.Equal("주문접수", Card("flowLayoutPanel_History", 101).Controls["label_OrderStatus"].Text);
             Assert.Equal("환불처리", Card("flowLayoutPanel_History", 102).Controls["label_OrderStatus"].Text);
         }
 
