@@ -15,6 +15,8 @@ namespace JalroFen
     public partial class Form1 : System.Windows.Forms.Form
     {
         private string serverURL = ConfigurationManager.AppSettings["ServerURL"];
+        // Set before the first show: Form2_Load setting it on a live window recreates the window,
+        // and under Mono the old one stays on screen.
         private Form2 form2 = new Form2() { ShowInTaskbar = false };
         private COrderClient orderClient;
 
@@ -139,7 +141,8 @@ namespace JalroFen
 
         /// <summary>
         /// Minimizing hides the window and shows the floating icon in its place. The icon's double
-        /// click brings the window back.
+        /// click brings the window back. The window hides after the icon shows, so that the window
+        /// manager has restored it by then and the hide sticks.
         /// </summary>
         private void Form1_Resize(object sender, EventArgs e)
         {

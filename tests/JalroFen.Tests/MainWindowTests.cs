@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -100,6 +101,22 @@ namespace JalroFen.Tests
             server.Status = 202;
             Exception e = Assert.Throws<Exception>(() => client.connectCallBack());
             Assert.Contains("Accepted", e.Message);
+        }
+
+        [Fact]
+        public void HistoryCardClickScrollsToItsOrder()
+        {
+            form.Show();
+            JArray orders = new JArray();
+            for (int orderId = 1; orderId <= 8; orderId++)
+            {
+                orders.Add(new JObject { { "orderId", orderId }, { "state", 0 }, { "orderDetail", "라떼 x1" } });
+            }
+            form.SetOrderList(orders);
+
+            CardTests.Raise(Card("flowLayoutPanel_History", 8), "OnClick");
+
+            Assert.True(((Panel)form.Controls["flowLayoutPanel_Order"]).AutoScrollPosition.Y < 0);
         }
 
         [Fact]
