@@ -116,27 +116,30 @@ namespace JalroFen
             }
             try
             {
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                if (response.StatusCode == HttpStatusCode.OK)
+                // Disposing the response frees its connection; left open, the third post waits
+                // forever for one.
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
-                    // Cookies are taken from the first successful response only. Later ones are
-                    // not stored unless setCooki(null) clears the collection first.
-                    if (cookiecollection == null)
+                    if (response.StatusCode == HttpStatusCode.OK)
                     {
-                        cookiecollection = response.Cookies;
+                        // Cookies are taken from the first successful response only. Later ones are
+                        // not stored unless setCooki(null) clears the collection first.
+                        if (cookiecollection == null)
+                        {
+                            cookiecollection = response.Cookies;
+                        }
+                        // The body is decoded as UTF-8 whatever charset the response declares.
+                        using (Stream instream = response.GetResponseStream())
+                        using (StreamReader sr = new StreamReader(instream, Encoding.UTF8))
+                        {
+                            Encoding encoding = sr.CurrentEncoding;
+                            return sr.ReadToEnd();
+                        }
                     }
-                    Stream instream = response.GetResponseStream();
-                    // The body is decoded as UTF-8 whatever charset the response declares.
-                    StreamReader sr = new StreamReader(instream, Encoding.UTF8);
-                    Encoding encoding = sr.CurrentEncoding;
-                    String body = sr.ReadToEnd();
-                    // Closing frees the connection; without it the third post waits forever for one.
-                    response.Close();
-                    return body;
-                }
-                else
-                {
-                    throw new Exception("서버로 부터 비 정상 메세지 수신 함 Error Code [" + response.StatusCode + "]");
+                    else
+                    {
+                        throw new Exception("서버로 부터 비 정상 메세지 수신 함 Error Code [" + response.StatusCode + "]");
+                    }
                 }
             }
             catch(Exception e)

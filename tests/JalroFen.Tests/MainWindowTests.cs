@@ -84,7 +84,7 @@ namespace JalroFen.Tests
         }
 
         [Fact]
-        public void FirstResponseCookieGoesWithNextPostAndNonOkStatusThrows()
+        public void FirstResponseCookieGoesWithNextPostAndNonOkStatusThrowsAndFreesItsConnection()
         {
             server.SetCookie = "SID=abc";
             COrderClient client = new COrderClient(form);
@@ -101,6 +101,11 @@ namespace JalroFen.Tests
             server.Status = 202;
             Exception e = Assert.Throws<Exception>(() => client.connectCallBack());
             Assert.Contains("Accepted", e.Message);
+            // Each response's connection is freed: after two non-OK answers a third post still goes.
+            Assert.Throws<Exception>(() => client.connectCallBack());
+            server.Status = 200;
+            client.connectCallBack();
+            Assert.Equal(6, server.Requests.Count);
         }
 
         [Fact]
