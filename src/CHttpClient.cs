@@ -93,7 +93,7 @@ namespace JalroFen
             request.Credentials = CredentialCache.DefaultCredentials;
             // ServicePointManager is process-wide, so this callback applies to every request in
             // the process, not just this one.
-            System.Net.ServicePointManager.ServerCertificateValidationCallback +=
+            System.Net.ServicePointManager.ServerCertificateValidationCallback =
               new System.Net.Security.RemoteCertificateValidationCallback(ValidateServerCertificate);
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
@@ -106,9 +106,10 @@ namespace JalroFen
             request.ContentLength = (long)data.Length;
             try
             {
-                Stream outputstream = request.GetRequestStream();
-                outputstream.Write(data, 0, data.Length);
-                outputstream.Close();
+                using (Stream outputstream = request.GetRequestStream())
+                {
+                    outputstream.Write(data, 0, data.Length);
+                }
             }
             catch(Exception e)
             {
