@@ -178,7 +178,10 @@ namespace JalroFen
 
         private void ShowMessage(string message)
         {
-            MessageBox.Show(new Form() { TopMost = true }, message, this.Text);
+            using (Form owner = new Form() { TopMost = true })
+            {
+                MessageBox.Show(owner, message, this.Text);
+            }
         }
     }
 }

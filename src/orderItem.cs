@@ -36,7 +36,10 @@ namespace JalroFen
         /// </summary>
         private void button_ChangeStatus_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(new Form() { TopMost = true }, String.Format("{0}을 {1} 상태로 변경 하시겠습니까?", this.orderKey, this.statusText[this.state + 1]), "Brio오더 주문접수 프로그램", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            Form owner = new Form() { TopMost = true };
+            DialogResult answer = MessageBox.Show(owner, String.Format("{0}을 {1} 상태로 변경 하시겠습니까?", this.orderKey, this.statusText[this.state + 1]), "Brio오더 주문접수 프로그램", MessageBoxButtons.YesNo);
+            owner.Dispose();
+            if (answer == DialogResult.Yes)
             {
                 // The state advances and the card updates before handlers run, so handlers receive
                 // the new state. If a handler fails, the card still shows the advanced state.
@@ -56,7 +59,10 @@ namespace JalroFen
         /// </summary>
         private void button_Print_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(new Form() { TopMost = true }, String.Format("{0}의 주문표를 출력 하시겠습니까?", this.orderKey), "Brio오더 주문접수 프로그램", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            Form owner = new Form() { TopMost = true };
+            DialogResult answer = MessageBox.Show(owner, String.Format("{0}의 주문표를 출력 하시겠습니까?", this.orderKey), "Brio오더 주문접수 프로그램", MessageBoxButtons.YesNo);
+            owner.Dispose();
+            if (answer == DialogResult.Yes)
             {
                 // client raise customer event
                 if (userPrintButtonClick != null)
@@ -69,7 +75,10 @@ namespace JalroFen
 
         private void button_Cancel_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(new Form() { TopMost = true }, String.Format("{0}의 주문을 환불 처리 하시겠습니까?", this.orderKey), "Brio오더 주문접수 프로그램", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            Form owner = new Form() { TopMost = true };
+            DialogResult answer = MessageBox.Show(owner, String.Format("{0}의 주문을 환불 처리 하시겠습니까?", this.orderKey), "Brio오더 주문접수 프로그램", MessageBoxButtons.YesNo);
+            owner.Dispose();
+            if (answer == DialogResult.Yes)
             {
                 // Refund sets state 4 from any current state and disables both buttons.
                 this.state = (int)OrderStatus.Refund;
