@@ -1,9 +1,4 @@
-using System;
-using CefSharp;
-using CefSharp.WinForms;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
-using System.Drawing;
 
 namespace JalroFen
 {
