@@ -33,11 +33,11 @@ namespace JalroFen
         {
             Init();
         }
-        public CookieCollection getCooki()
+        public CookieCollection getCookie()
         {
             return cookiecollection;
         }
-        public void setCooki(CookieCollection _cc)
+        public void setCookie(CookieCollection _cc)
         {
             cookiecollection = _cc;
         }
@@ -122,7 +122,7 @@ namespace JalroFen
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
                         // Cookies are taken from the first successful response only. Later ones are
-                        // not stored unless setCooki(null) clears the collection first.
+                        // not stored unless setCookie(null) clears the collection first.
                         if (cookiecollection == null)
                         {
                             cookiecollection = response.Cookies;
