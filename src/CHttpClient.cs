@@ -101,7 +101,7 @@ namespace JalroFen
             {
                 request.CookieContainer.Add(cookiecollection);
             }
-            request.ContentLength = (long)data.Length;
+            request.ContentLength = data.Length;
             try
             {
                 using (Stream outputstream = request.GetRequestStream())
@@ -131,7 +131,6 @@ namespace JalroFen
                         using (Stream instream = response.GetResponseStream())
                         using (StreamReader sr = new StreamReader(instream, Encoding.UTF8))
                         {
-                            Encoding encoding = sr.CurrentEncoding;
                             return sr.ReadToEnd();
                         }
                     }
@@ -154,7 +153,6 @@ namespace JalroFen
         {
             int i = 0;
             StringBuilder sb = new StringBuilder();
-            Encoding dec = Encoding.UTF8;
             for (i = 0; i < this.parameterName.Count; i++)
             {
                 sb.Append(this.parameterName[i]);
@@ -162,7 +160,7 @@ namespace JalroFen
                 sb.Append(this.parameterValue[i]);
                 sb.Append("&");
             }
-            return dec.GetBytes(sb.ToString());
+            return Encoding.UTF8.GetBytes(sb.ToString());
         }
     }
 
@@ -192,7 +190,7 @@ namespace JalroFen
             int offset = 0;
             // ESC 3 24 sets line spacing to 24 dots, so the 24-dot bands printed below touch with
             // no gap.
-            byteArrayList.Add(Convert.ToByte((char)(27)));
+            byteArrayList.Add(Convert.ToByte(27));
             byteArrayList.Add(Convert.ToByte('3'));
             byteArrayList.Add((byte)24);
 
@@ -200,7 +198,7 @@ namespace JalroFen
             // bottom, with the top dot in the high bit.
             while (offset < data.Height)
             {
-                byteArrayList.Add(Convert.ToByte((char)(27)));
+                byteArrayList.Add(Convert.ToByte(27));
                 byteArrayList.Add(Convert.ToByte('*'));         // bit-image mode
                 byteArrayList.Add((byte)33);          // 24-dot double-density
                 byteArrayList.Add(width[0]);  // width low byte
@@ -215,8 +213,8 @@ namespace JalroFen
                         {
                             // offset is always a multiple of 24, so this equals offset + k*8 + b.
                             // Example: offset 24, k 1, b 3 gives row 35.
-                            int yq = ((offset / 8) + k) * 8 + b;
-                            int i = (yq * data.Width) + x;
+                            int y = ((offset / 8) + k) * 8 + b;
+                            int i = (y * data.Width) + x;
                             Boolean v = false;
                             // Rows past the image height in the last band fall outside dots and
                             // print white.
@@ -232,10 +230,10 @@ namespace JalroFen
                 }
                 offset += 24;
                 // LF prints the band and advances by the 24-dot spacing set above.
-                byteArrayList.Add(Convert.ToByte((char)(10)));
+                byteArrayList.Add(Convert.ToByte(10));
             }
             // Restore the line spacing to the default of 30 dots.
-            byteArrayList.Add(Convert.ToByte((char)(27)));
+            byteArrayList.Add(Convert.ToByte(27));
             byteArrayList.Add(Convert.ToByte('3'));
             byteArrayList.Add(30);
 
@@ -276,12 +274,11 @@ namespace JalroFen
                     }
                 }
 
-                // Same formulas as h and w, so Width matches the row length used to index dots.
                 return new BitmapData()
                 {
                     Dots = dots,
-                    Height = (int)(bitmap.Height * pixelRatio),
-                    Width = (int)(bitmap.Width * pixelRatio)
+                    Height = h,
+                    Width = w
                 };
             }
         }
