@@ -30,7 +30,7 @@ namespace JalroFen
         {
             this.Hide();
             Rectangle workingArea = Screen.GetWorkingArea(this);
-            Point target = new Point(this.Location.X, this.Location.Y);
+            Point target = this.Location;
             if (this.Location.X + this.Owner.Width > workingArea.X + workingArea.Width)
             {
                 target.X = workingArea.X + workingArea.Width - this.Owner.Width;
@@ -39,7 +39,7 @@ namespace JalroFen
             {
                 target.Y = workingArea.Y + workingArea.Height - this.Owner.Height;
             }
-            this.Owner.Location = new Point(target.X, target.Y);
+            this.Owner.Location = target;
             this.Owner.Show();
         }
 
@@ -68,7 +68,7 @@ namespace JalroFen
         {
             this.Hide();
             Rectangle workingArea = Screen.GetWorkingArea(this);
-            Point target = new Point(this.Location.X, this.Location.Y);
+            Point target = this.Location;
             if (this.Location.X + this.Owner.Width > workingArea.X + workingArea.Width)
             {
                 target.X = workingArea.X + workingArea.Width - this.Owner.Width;
@@ -77,7 +77,7 @@ namespace JalroFen
             {
                 target.Y = workingArea.Y + workingArea.Height - this.Owner.Height;
             }
-            this.Owner.Location = new Point(target.X, target.Y);
+            this.Owner.Location = target;
             this.Owner.Show();
         }
 

@@ -111,7 +111,7 @@ namespace JalroFen
                 case (int)OrderStatus.Pickup:       // 픽업완료
                 case (int)OrderStatus.Refund:       // 환불처리
                 case (int)OrderStatus.RefundEnd:    // 환불완료
-                    this.label_OrderStatus.Text = this.statusText[(int)state];
+                    this.label_OrderStatus.Text = this.statusText[state];
                     break;
                 default:
                     this.label_OrderStatus.Text = "알수없음";

@@ -145,16 +145,16 @@ namespace JalroFen
                 case (int)OrderStatus.Payment:          // 결제완료
                 case (int)OrderStatus.OrderConfirm:     // 주문접수
                 case (int)OrderStatus.Ready:            // 준비완료                   
-                    this.label_OrderStatus.Text = this.statusText[(int)state];
-                    this.button_ChangeStatus.Text = this.statusButtonText[(int)state];
+                    this.label_OrderStatus.Text = this.statusText[state];
+                    this.button_ChangeStatus.Text = this.statusButtonText[state];
                     break;
                 case (int)OrderStatus.Pickup:           // 픽업완료
-                    this.label_OrderStatus.Text = this.statusText[(int)state];
+                    this.label_OrderStatus.Text = this.statusText[state];
                     this.button_ChangeStatus.Enabled = false;
                     break;
                 case (int)OrderStatus.Refund:           // 환불처리
                 case (int)OrderStatus.RefundEnd:        // 환불완료
-                    this.label_OrderStatus.Text = this.statusText[(int)state];
+                    this.label_OrderStatus.Text = this.statusText[state];
                     this.button_ChangeStatus.Enabled = false;
                     this.button_Cancel.Enabled = false;
                     break;
